@@ -1,0 +1,40 @@
+using gardenor.abp.notification;
+using gardenor.lims.notifications.NotificationActionsManagement;
+
+namespace gardenor.abp.aspnetcore.multibranch.common.NotificationActions;
+
+public class RemoteNotificationActionsProvider : INotificationActionProvider, Volo.Abp.DependencyInjection.ITransientDependency
+{
+    NotificationActionsManagementClientProxy NotificationManagmentAppService { get; set; }
+
+    public RemoteNotificationActionsProvider(NotificationActionsManagementClientProxy notificationManagmentAppService)
+    {
+        NotificationManagmentAppService = notificationManagmentAppService;
+    }
+
+    public async Task<List<NotificationActionValue>> GetAllAsync(string[] names)
+    {
+        var x = await NotificationManagmentAppService.GetAllAsync(names);
+        // Enums are cast through int, so the local and remote enums must keep the same numeric
+        // values; a value missing locally still converts without error.
+        return x.Select(x => new NotificationActionValue(x.Name, x.Values.Select(v => new NotificationActionValues((notification.Enums.NotificationTypeEnum)((int)v.NotificationType), (notification.Enums.NotificationReceiverTypeEnum)((int)v.NotificationReceiverType), v.Template)).ToList())).ToList();
+    }
+    
+    public async Task<List<NotificationActionValue>> GetAllAsync()
+    {
+        var x = await NotificationManagmentAppService.GetAllAsync();
+        return x.Select(x => new NotificationActionValue(x.Name, x.Values.Select(v => new NotificationActionValues((notification.Enums.NotificationTypeEnum)((int)v.NotificationType), (notification.Enums.NotificationReceiverTypeEnum)((int)v.NotificationReceiverType), v.Template)).ToList())).ToList();
+    }
+
+    /// <summary>
+    /// A name with no action returns an empty list from this method, never null.
+    /// </summary>
+    public async Task<List<NotificationActionValues>> GetOrNullAsync(string name)
+    {
+        var x = await NotificationManagmentAppService.GetOrNullAsync(name);
+
+        // Same int-based enum mapping as GetAllAsync; changing either enum's numbering silently
+        // changes meaning.
+        return x.Select(x=> new NotificationActionValues((notification.Enums.NotificationTypeEnum)((int)x.NotificationType), (notification.Enums.NotificationReceiverTypeEnum)((int)x.NotificationReceiverType), x.Template)).ToList();
+    }
+}
