@@ -1,0 +1,5 @@
+namespace gardenor.abp.notification.Enums;
+
+public enum NotificationTypeEnum { }
+
+public enum NotificationReceiverTypeEnum { }

@@ -1,0 +1,7 @@
+using Volo.Abp.Modularity;
+
+namespace gardenor.abp.notification.abstractions;
+
+public class NotificationAbstractionsModule : AbpModule
+{
+}
