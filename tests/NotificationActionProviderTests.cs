@@ -8,6 +8,8 @@ using Xunit;
 
 public class NotificationActionProviderTests : IAsyncLifetime
 {
+    static readonly NotificationActionValues SampleApprovedValue = new((NotificationTypeEnum)1, (NotificationReceiverTypeEnum)2, "Sample {0} approved");
+
     WebApplication service;
     IAbpApplicationWithInternalServiceProvider application;
 
@@ -32,21 +34,21 @@ public class NotificationActionProviderTests : IAsyncLifetime
     {
         var actions = await Provider.GetAllAsync();
         Assert.Equal(["OrderCreated", "SampleApproved"], actions.Select(a => a.Name));
-        Assert.Equal(new NotificationActionValues((NotificationTypeEnum)2, (NotificationReceiverTypeEnum)0, "New order {0}"), actions[0].Values[1]);
+        Assert.Equal(SampleApprovedValue, Assert.Single(actions[1].Values));
     }
 
     [Fact]
     public async Task GetAllAsync_with_names_lists_only_those_actions()
     {
         var actions = await Provider.GetAllAsync(["SampleApproved", "Unknown"]);
-        Assert.Equal("SampleApproved", Assert.Single(actions).Name);
+        Assert.Equal(SampleApprovedValue, Assert.Single(Assert.Single(actions).Values));
     }
 
     [Fact]
     public async Task GetOrNullAsync_gives_the_values_of_one_action_or_an_empty_list()
     {
         var values = await Provider.GetOrNullAsync("SampleApproved");
-        Assert.Equal(new NotificationActionValues((NotificationTypeEnum)1, (NotificationReceiverTypeEnum)2, "Sample {0} approved"), Assert.Single(values));
+        Assert.Equal(SampleApprovedValue, Assert.Single(values));
         Assert.Empty(await Provider.GetOrNullAsync("Unknown"));
     }
 }
