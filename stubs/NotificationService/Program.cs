@@ -17,7 +17,7 @@ public static class NotificationService
             return names == null ? actions : actions.Where(a => names.Contains(a.Name)).ToList();
         });
         app.MapPost(route + "GetOrNullAsync", (JsonElement[] arguments) =>
-            actions.FirstOrDefault(a => a.Name == arguments[0].GetString())?.Values ?? new());
+            actions.FirstOrDefault(a => a.Name == arguments[0].GetString())?.Values);
         return app;
     }
 }

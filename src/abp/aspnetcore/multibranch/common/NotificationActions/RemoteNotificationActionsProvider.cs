@@ -35,6 +35,6 @@ public class RemoteNotificationActionsProvider : INotificationActionProvider, Vo
 
         // Same int-based enum mapping as GetAllAsync; changing either enum's numbering silently
         // changes meaning.
-        return x.Select(x=> new NotificationActionValues((notification.Enums.NotificationTypeEnum)((int)x.NotificationType), (notification.Enums.NotificationReceiverTypeEnum)((int)x.NotificationReceiverType), x.Template)).ToList();
+        return x?.Select(x=> new NotificationActionValues((notification.Enums.NotificationTypeEnum)((int)x.NotificationType), (notification.Enums.NotificationReceiverTypeEnum)((int)x.NotificationReceiverType), x.Template)).ToList() ?? [];
     }
 }
