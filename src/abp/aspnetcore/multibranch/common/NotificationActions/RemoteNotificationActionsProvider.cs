@@ -15,15 +15,15 @@ public class RemoteNotificationActionsProvider : INotificationActionProvider, Vo
     public async Task<List<NotificationActionValue>> GetAllAsync(string[] names)
     {
         var x = await NotificationManagmentAppService.GetAllAsync(names);
-        // Enums are cast through int, so the local and remote enums must keep the same numeric
+        // Enums are cast by value, so the local and remote enums must keep the same numeric
         // values; a value missing locally still converts without error.
-        return x.Select(x => new NotificationActionValue(x.Name, x.Values.Select(v => new NotificationActionValues((notification.Enums.NotificationTypeEnum)((int)v.NotificationType), (notification.Enums.NotificationReceiverTypeEnum)((int)v.NotificationReceiverType), v.Template)).ToList())).ToList();
+        return x.Select(x => new NotificationActionValue(x.Name, x.Values.Select(v => new NotificationActionValues((notification.Enums.NotificationTypeEnum)v.NotificationType, (notification.Enums.NotificationReceiverTypeEnum)v.NotificationReceiverType, v.Template)).ToList())).ToList();
     }
     
     public async Task<List<NotificationActionValue>> GetAllAsync()
     {
         var x = await NotificationManagmentAppService.GetAllAsync();
-        return x.Select(x => new NotificationActionValue(x.Name, x.Values.Select(v => new NotificationActionValues((notification.Enums.NotificationTypeEnum)((int)v.NotificationType), (notification.Enums.NotificationReceiverTypeEnum)((int)v.NotificationReceiverType), v.Template)).ToList())).ToList();
+        return x.Select(x => new NotificationActionValue(x.Name, x.Values.Select(v => new NotificationActionValues((notification.Enums.NotificationTypeEnum)v.NotificationType, (notification.Enums.NotificationReceiverTypeEnum)v.NotificationReceiverType, v.Template)).ToList())).ToList();
     }
 
     /// <summary>
@@ -35,6 +35,6 @@ public class RemoteNotificationActionsProvider : INotificationActionProvider, Vo
 
         // Same int-based enum mapping as GetAllAsync; changing either enum's numbering silently
         // changes meaning.
-        return x?.Select(x=> new NotificationActionValues((notification.Enums.NotificationTypeEnum)((int)x.NotificationType), (notification.Enums.NotificationReceiverTypeEnum)((int)x.NotificationReceiverType), x.Template)).ToList() ?? [];
+        return x?.Select(x=> new NotificationActionValues((notification.Enums.NotificationTypeEnum)x.NotificationType, (notification.Enums.NotificationReceiverTypeEnum)x.NotificationReceiverType, x.Template)).ToList() ?? [];
     }
 }
