@@ -14,16 +14,16 @@ public class RemoteNotificationActionsProvider : INotificationActionProvider, Vo
 
     public async Task<List<NotificationActionValue>> GetAllAsync(string[] names)
     {
-        var x = await NotificationManagmentAppService.GetAllAsync(names);
+        var actions = await NotificationManagmentAppService.GetAllAsync(names);
         // Enums are cast by value, so the local and remote enums must keep the same numeric
         // values; a value missing locally still converts without error.
-        return x.Select(x => new NotificationActionValue(x.Name, x.Values.Select(v => new NotificationActionValues((notification.Enums.NotificationTypeEnum)v.NotificationType, (notification.Enums.NotificationReceiverTypeEnum)v.NotificationReceiverType, v.Template)).ToList())).ToList();
+        return actions.Select(action => new NotificationActionValue(action.Name, action.Values.Select(v => new NotificationActionValues((notification.Enums.NotificationTypeEnum)v.NotificationType, (notification.Enums.NotificationReceiverTypeEnum)v.NotificationReceiverType, v.Template)).ToList())).ToList();
     }
     
     public async Task<List<NotificationActionValue>> GetAllAsync()
     {
-        var x = await NotificationManagmentAppService.GetAllAsync();
-        return x.Select(x => new NotificationActionValue(x.Name, x.Values.Select(v => new NotificationActionValues((notification.Enums.NotificationTypeEnum)v.NotificationType, (notification.Enums.NotificationReceiverTypeEnum)v.NotificationReceiverType, v.Template)).ToList())).ToList();
+        var actions = await NotificationManagmentAppService.GetAllAsync();
+        return actions.Select(action => new NotificationActionValue(action.Name, action.Values.Select(v => new NotificationActionValues((notification.Enums.NotificationTypeEnum)v.NotificationType, (notification.Enums.NotificationReceiverTypeEnum)v.NotificationReceiverType, v.Template)).ToList())).ToList();
     }
 
     /// <summary>
@@ -31,10 +31,10 @@ public class RemoteNotificationActionsProvider : INotificationActionProvider, Vo
     /// </summary>
     public async Task<List<NotificationActionValues>> GetOrNullAsync(string name)
     {
-        var x = await NotificationManagmentAppService.GetOrNullAsync(name);
+        var values = await NotificationManagmentAppService.GetOrNullAsync(name);
 
         // Same int-based enum mapping as GetAllAsync; changing either enum's numbering silently
         // changes meaning.
-        return x?.Select(x=> new NotificationActionValues((notification.Enums.NotificationTypeEnum)x.NotificationType, (notification.Enums.NotificationReceiverTypeEnum)x.NotificationReceiverType, x.Template)).ToList() ?? [];
+        return values?.Select(v => new NotificationActionValues((notification.Enums.NotificationTypeEnum)v.NotificationType, (notification.Enums.NotificationReceiverTypeEnum)v.NotificationReceiverType, v.Template)).ToList() ?? [];
     }
 }
