@@ -11,7 +11,7 @@ namespace gardenor.lims.notifications.NotificationActionsManagement;
 /// Exposed as both the interface and the class, and replaces any existing registration, so
 /// resolving the app service interface in this process gives the HTTP proxy.
 /// </summary>
-[Volo.Abp.DependencyInjection.ExposeServices(typeof(INotificationActionsManagmentAppService), typeof(NotificationActionsManagementClientProxy))]
+[ExposeServices(typeof(INotificationActionsManagmentAppService), typeof(NotificationActionsManagementClientProxy))]
 [Dependency(ReplaceServices = true)]
 public class NotificationActionsManagementClientProxy : ClientProxyBase<INotificationActionsManagmentAppService>, INotificationActionsManagmentAppService
 {
